@@ -11,7 +11,7 @@ namespace DevComponents.DotNetBar
 
     public class ButtonX : Button
     {
-        private readonly ToolTip toolTip = new ToolTip();
+        private readonly ToolTip toolTip = new ToolTip { ShowAlways = true };
         private string tooltip;
 
         public eButtonColor ColorTable { get; set; }
