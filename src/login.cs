@@ -84,10 +84,12 @@ namespace client
                     string kfglmm1 = System.Web.HttpUtility.UrlEncode(this.kfglmm.Text, System.Text.Encoding.GetEncoding("GB2312"));
                     string sURL;
                     sURL = url.Text + "/client/login.asp?kfgldl=" + kfgldl1 + "&kfglmm=" + kfglmm1;
-                    System.Net.WebClient client = new System.Net.WebClient();
-                    byte[] retdata = client.DownloadData(sURL.Replace("\\", "/"));
+                    byte[] retdata;
+                    using (System.Net.WebClient client = new System.Net.WebClient())
+                    {
+                        retdata = client.DownloadData(sURL.Replace("\\", "/"));
+                    }
                     string m_strRes = System.Text.Encoding.UTF8.GetString(retdata);
-                    client.Dispose();
                     if (m_strRes != "0")
                     {
 
