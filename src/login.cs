@@ -89,12 +89,11 @@ namespace client
                     {
                         retdata = client.DownloadData(sURL.Replace("\\", "/"));
                     }
-                    string m_strRes = System.Text.Encoding.UTF8.GetString(retdata);
-                    if (m_strRes != "0")
+                    string s = System.Text.Encoding.UTF8.GetString(retdata);
+                    if (s != "0")
                     {
 
                         frmMain frmmain = new frmMain();
-                        string s = m_strRes;
                         int i = s.IndexOf("#");
                         string s1 = s.Substring(0, i);
                         frmmain.kfgldxqf = s.Substring(i + 1, 1);
