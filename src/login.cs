@@ -128,7 +128,7 @@ namespace client
 
         private void kfglmm_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 buttonX11_Click(sender, e); 
             } 
@@ -136,7 +136,7 @@ namespace client
 
         private void kfgldl_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (kfgldl.Text == "")
                 {
